@@ -15,7 +15,7 @@ namespace SeerPing
         {
             On.RoR2.Util.GetBestBodyName += (orig, bodyObject) =>
             {
-                string name = bodyObject.name;
+                string name = bodyObject == null ? "" : bodyObject.name;
                 // Matches by substring, so any object whose name contains SeerStation, including
                 // spawned clones, takes this branch.
                 if (name.Contains("SeerStation"))

@@ -1,5 +1,5 @@
 // Stands in for the game, Unity and BepInEx. The start runs the plugin's Awake, then prints the
-// name of an object per argument: "name", or "name=destination" for a Seer station.
+// name of an object per argument: "name", "name=destination" for a Seer station, or "" for none.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -10,7 +10,7 @@ typeof(SeerPing.SeerPingPlugin).GetMethod("Awake", BindingFlags.NonPublic | Bind
 foreach (string arg in args)
 {
     string[] parts = arg.Split('=', 2);
-    GameObject body = new GameObject { name = parts[0] };
+    GameObject body = arg == "" ? null : new GameObject { name = parts[0] };
     if (parts.Length > 1)
     {
         Language.strings[arg] = parts[1];
@@ -61,7 +61,7 @@ namespace RoR2
     }
     public static class Util
     {
-        public static string GetBestBodyName(GameObject bodyObject) => On.RoR2.Util.GetBestBodyName == null ? bodyObject.name : On.RoR2.Util.GetBestBodyName(body => body.name, bodyObject);
+        public static string GetBestBodyName(GameObject bodyObject) => On.RoR2.Util.GetBestBodyName(body => body == null ? "?" : body.name, bodyObject);
     }
 }
 
