@@ -24,8 +24,7 @@ namespace SeerPing
                     int targetSceneDefintionIndex = scripttable.NetworktargetSceneDefIndex;
                     // The destination scene's name token is translated, giving a label like "Lunar
                     // Seer (area name)".
-                    string SuperAwooName = "Lunar Seer" + " (" + Language.GetString(SceneCatalog.GetSceneDef(targetSceneDefintionIndex).nameToken) + ")";
-                    return SuperAwooName;
+                    return "Lunar Seer (" + Language.GetString(SceneCatalog.GetSceneDef(targetSceneDefintionIndex).nameToken) + ")";
                 }
                 // Every other object keeps the name the original method returns.
                 return orig(bodyObject);
