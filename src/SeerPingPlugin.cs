@@ -20,11 +20,11 @@ namespace SeerPing
                 // spawned clones, takes this branch.
                 if (name.Contains("SeerStation"))
                 {
-                    SeerStationController scripttable = bodyObject.GetComponent<SeerStationController>();
-                    int targetSceneDefintionIndex = scripttable.NetworktargetSceneDefIndex;
+                    SeerStationController seerStationController = bodyObject.GetComponent<SeerStationController>();
+                    int targetSceneDefIndex = seerStationController.NetworktargetSceneDefIndex;
                     // The destination scene's name token is translated, giving a label like "Lunar
                     // Seer (area name)".
-                    return "Lunar Seer (" + Language.GetString(SceneCatalog.GetSceneDef(targetSceneDefintionIndex).nameToken) + ")";
+                    return "Lunar Seer (" + Language.GetString(SceneCatalog.GetSceneDef(targetSceneDefIndex).nameToken) + ")";
                 }
                 // Every other object keeps the name the original method returns.
                 return orig(bodyObject);
